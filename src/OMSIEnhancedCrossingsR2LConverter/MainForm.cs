@@ -275,7 +275,7 @@ double pagec = (page*-1);
 						newFile.AppendLine(k);
 					}
 					
-					File.WriteAllText((i.ToString()).Substring(0, (i.ToString()).LastIndexOf('\\') + 1) + "RHD_" + (i.ToString()).Substring((i.ToString()).LastIndexOf('\\') + 1), newFile.ToString(), new ASCIIEncoding());
+					File.WriteAllText((i.ToString()).Substring(0, (i.ToString()).LastIndexOf(Path.DirectorySeparatorChar) + 1) + "RHD_" + (i.ToString()).Substring((i.ToString()).LastIndexOf(Path.DirectorySeparatorChar) + 1), newFile.ToString(), new ASCIIEncoding());
 					
 					if (checkBoxNoDelete.Checked == false) {
 						File.Delete(i.ToString());
