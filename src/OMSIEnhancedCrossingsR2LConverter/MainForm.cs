@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Text;
 using System.Globalization;
+using System.Threading;
 using System.Windows.Forms;
 using System.ComponentModel;
 
@@ -42,14 +43,17 @@ namespace OMSIEnhancedCrossingsR2LConverter
 		
 		void BackgroundWorker1DoWork(object sender, DoWorkEventArgs e)
 		{
-			textBoxPath.Enabled = false;
-			buttonChooseFolder.Enabled = false;
-			buttonListThem.Enabled = false;
-			checkBoxAddRHDPrefix.Enabled = false;
-			checkBoxNoDelete.Enabled = false;
-			buttonRun.Enabled = false;
-			
-			labelStatus.Text = "Currently processing file 0 of " + listBox1.Items.Count + " from list. (0%)";
+			Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;//*.sco numbers use '.'
+			Invoke((MethodInvoker)delegate {
+				textBoxPath.Enabled = false;
+				buttonChooseFolder.Enabled = false;
+				buttonListThem.Enabled = false;
+				checkBoxAddRHDPrefix.Enabled = false;
+				checkBoxNoDelete.Enabled = false;
+				buttonRun.Enabled = false;
+				
+				labelStatus.Text = "Currently processing file 0 of " + listBox1.Items.Count + " from list. (0%)";
+			});
 			
 			int fileCounter = 0;
 
@@ -283,7 +287,9 @@ double pagec = (page*-1);
 				}
 				
 				fileCounter++;
-				labelStatus.Text = "Currently processing file " + (fileCounter).ToString(CultureInfo.CurrentCulture) + " of " + listBox1.Items.Count + " from list. (" + ((100 * fileCounter) / listBox1.Items.Count) + "%)";
+				Invoke((MethodInvoker)delegate {
+					labelStatus.Text = "Currently processing file " + (fileCounter).ToString(CultureInfo.CurrentCulture) + " of " + listBox1.Items.Count + " from list. (" + ((100 * fileCounter) / listBox1.Items.Count) + "%)";
+				});
 			}
 		}
 		
@@ -297,7 +303,7 @@ double pagec = (page*-1);
 			buttonRun.Enabled = true;
 			
 			System.Media.SystemSounds.Asterisk.Play();
-			labelStatus.Text = "All done!";
+			labelStatus.Text = e.Error == null ? "All done!" : "Stopped: " + e.Error.Message;
 		}
 	}
 }

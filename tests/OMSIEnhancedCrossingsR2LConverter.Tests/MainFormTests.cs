@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -15,6 +16,8 @@ namespace OMSIEnhancedCrossingsR2LConverter.Tests
 		public MainFormTests()
 		{
 			Directory.CreateDirectory(folder);
+			Control.CheckForIllegalCrossThreadCalls = true;
+			CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("de-DE");
 			SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
 			form = new MainForm();
 			form.Show();
@@ -34,7 +37,7 @@ namespace OMSIEnhancedCrossingsR2LConverter.Tests
 			return ((ListBox)form.Controls["listBox1"]).Items.Cast<string>().OrderBy(i => i).ToArray();
 		}
 		
-		void Run(bool addPrefix, bool noDelete)
+		string Run(bool addPrefix, bool noDelete)
 		{
 			((CheckBox)form.Controls["checkBoxAddRHDPrefix"]).Checked = addPrefix;
 			((CheckBox)form.Controls["checkBoxNoDelete"]).Checked = noDelete;
@@ -42,11 +45,12 @@ namespace OMSIEnhancedCrossingsR2LConverter.Tests
 			form.Controls["labelStatus"].Text = "Idle";
 			((Button)form.Controls["buttonRun"]).PerformClick();
 			DateTime stop = DateTime.Now.AddSeconds(30);
-			while (form.Controls["labelStatus"].Text != "All done!") {
+			while (form.Controls["labelStatus"].Text == "Idle" || form.Controls["labelStatus"].Text.StartsWith("Currently")) {
 				Assert.True(DateTime.Now < stop, "Run timed out");
 				Application.DoEvents();
 				Thread.Sleep(10);
 			}
+			return form.Controls["labelStatus"].Text;
 		}
 		
 		string Write(string name, params string[] lines)
@@ -61,7 +65,7 @@ namespace OMSIEnhancedCrossingsR2LConverter.Tests
 		{
 			Assert.Equal("[path]", lines[header]);
 			for (int k = 0; k < expected.Length; k++) {
-				Assert.Equal(expected[k], Convert.ToDouble(lines[header + 1 + k]), 6);
+				Assert.Equal(expected[k], Convert.ToDouble(lines[header + 1 + k], CultureInfo.InvariantCulture), 6);
 			}
 		}
 		
@@ -86,7 +90,7 @@ namespace OMSIEnhancedCrossingsR2LConverter.Tests
 				"[path]", "1", "2", "3", "4", "5", "6", "7", "8", "9", "10", "2", "2");
 			string plain = Write("b.sco", other);
 			
-			Run(false, true);
+			Assert.Equal("All done!", Run(false, true));
 			
 			string[] lines = File.ReadAllLines(sco);
 			AssertPath(lines, 0, 25, 45.98076211353316, 0.5, -150, 0, 30, 2, -1.5, 3, 0, 0, 3);
@@ -94,6 +98,9 @@ namespace OMSIEnhancedCrossingsR2LConverter.Tests
 			AssertPath(lines, 26, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 2, 2);
 			Assert.Equal(other, File.ReadAllLines(plain));
 			Assert.Equal(new[] { sco, plain }, ListThem(false));
+			
+			Write("c.sco", "[path]", "1");
+			Assert.StartsWith("Stopped: ", Run(false, true));
 		}
 		
 		[Fact]
@@ -103,12 +110,12 @@ namespace OMSIEnhancedCrossingsR2LConverter.Tests
 			string sco = Write("a.sco", path);
 			string copy = Path.Combine(folder, "RHD_a.sco");
 			
-			Run(true, true);
+			Assert.Equal("All done!", Run(true, true));
 			Assert.Equal(path, File.ReadAllLines(sco));
 			AssertPath(File.ReadAllLines(copy), 0, -36.34162828622386, 29.172387593964444, 0, -162.49012916860244, -25, 60, 0, 0, 1, 0, 0, 0);
 			
 			File.Delete(copy);
-			Run(true, false);
+			Assert.Equal("All done!", Run(true, false));
 			Assert.False(File.Exists(sco));
 			Assert.True(File.Exists(copy));
 		}
