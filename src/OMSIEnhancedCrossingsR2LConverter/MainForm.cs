@@ -58,7 +58,7 @@ namespace OMSIEnhancedCrossingsR2LConverter
 			int fileCounter = 0;
 
 			foreach (string i in listBox1.Items) {
-				string[] lines = File.ReadAllLines(i.ToString(), new ASCIIEncoding());
+				string[] lines = File.ReadAllLines(i, new ASCIIEncoding());
 				
 				for (int a = 0; a < lines.Length; a++) {
 					//Path Section
@@ -271,7 +271,7 @@ double pagec = (page*-1);
 					foreach (string k in lines) {
 						newFile.AppendLine(k);
 					}
-					File.WriteAllText((i.ToString()), newFile.ToString(), new ASCIIEncoding());
+					File.WriteAllText(i, newFile.ToString(), new ASCIIEncoding());
 				} else {
 					StringBuilder newFile = new StringBuilder();
 					
@@ -279,16 +279,16 @@ double pagec = (page*-1);
 						newFile.AppendLine(k);
 					}
 					
-					File.WriteAllText((i.ToString()).Substring(0, (i.ToString()).LastIndexOf(Path.DirectorySeparatorChar) + 1) + "RHD_" + (i.ToString()).Substring((i.ToString()).LastIndexOf(Path.DirectorySeparatorChar) + 1), newFile.ToString(), new ASCIIEncoding());
+					File.WriteAllText(i.Substring(0, i.LastIndexOf(Path.DirectorySeparatorChar) + 1) + "RHD_" + i.Substring(i.LastIndexOf(Path.DirectorySeparatorChar) + 1), newFile.ToString(), new ASCIIEncoding());
 					
 					if (checkBoxNoDelete.Checked == false) {
-						File.Delete(i.ToString());
+						File.Delete(i);
 					}
 				}
 				
 				fileCounter++;
 				Invoke((MethodInvoker)delegate {
-					labelStatus.Text = "Currently processing file " + (fileCounter).ToString(CultureInfo.CurrentCulture) + " of " + listBox1.Items.Count + " from list. (" + ((100 * fileCounter) / listBox1.Items.Count) + "%)";
+					labelStatus.Text = "Currently processing file " + fileCounter + " of " + listBox1.Items.Count + " from list. (" + ((100 * fileCounter) / listBox1.Items.Count) + "%)";
 				});
 			}
 		}
