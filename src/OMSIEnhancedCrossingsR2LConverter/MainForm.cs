@@ -214,13 +214,11 @@ namespace OMSIEnhancedCrossingsR2LConverter
 							pY = pY + startY;
 							
 							//Okay now the angles...Get the starting angle.
-							Double getRadius = Convert.ToDouble(lines[a + 5]);
-							
-							if (getRadius < 0) {//If it's a leftward turn, the ending angle would be less than the starting angle.
+							if (pRadius < 0) {//If it's a leftward turn, the ending angle would be less than the starting angle.
 								//This calculates using the radius and the starting angle, the ending angle will be calculated. (Now this is the ending angle)
-								pA = pA - ((pLength / 2 / Math.PI / Math.Abs(getRadius)) * 360) - 180;
-							} else if (getRadius > 0) {
-								pA = pA + ((pLength/2/Math.PI/getRadius) * 360) + 180;
+								pA = pA - ((pLength / 2 / Math.PI / Math.Abs(pRadius)) * 360) - 180;
+							} else if (pRadius > 0) {
+								pA = pA + ((pLength/2/Math.PI/pRadius) * 360) + 180;
 							} else {
 								pA = pA + 180;
 							}
