@@ -234,11 +234,10 @@ namespace OMSIEnhancedCrossingsR2LConverter
 								}
 							}
 							
-pRadius *= -1;
-double pfgec = (pfge*-1);
-double pagec = (page*-1);
-	page=pfgec;
-	pfge=pagec;
+							pRadius *= -1;
+							double pagec = page;
+							page = pfge * -1;
+							pfge = pagec * -1;
 							if (pdlod == 2) {
 								pdlod = 3;
 							} else if (pdlod == 3) {
