@@ -73,8 +73,8 @@ namespace OMSIEnhancedCrossingsR2LConverter
 							double pA = Convert.ToDouble(lines[a + 4]);
 							double pRadius = Convert.ToDouble(lines[a + 5]);
 							double pLength = Convert.ToDouble(lines[a + 6]);
-							double page = Convert.ToDouble(lines[a + 7]);//Post angle
-							double pfge = Convert.ToDouble(lines[a + 8]);
+							double pStartGrade = Convert.ToDouble(lines[a + 7]);
+							double pEndGrade = Convert.ToDouble(lines[a + 8]);
 							int pts = Convert.ToInt32(lines[a + 9]);//Track Section Type - Number
 							double psp = Convert.ToDouble(lines[a + 10]);
 							int pfx = Convert.ToInt32(lines[a + 11]);
@@ -235,9 +235,9 @@ namespace OMSIEnhancedCrossingsR2LConverter
 							}
 							
 							pRadius *= -1;
-							double pagec = page;
-							page = pfge * -1;
-							pfge = pagec * -1;
+							double oldStartGrade = pStartGrade;
+							pStartGrade = pEndGrade * -1;
+							pEndGrade = oldStartGrade * -1;
 							if (pdlod == 2) {
 								pdlod = 3;
 							} else if (pdlod == 3) {
@@ -250,8 +250,8 @@ namespace OMSIEnhancedCrossingsR2LConverter
 							lines[a + 4] = Convert.ToString(pA);
 							lines[a + 5] = Convert.ToString(pRadius);
 							lines[a + 6] = Convert.ToString(pLength);
-							lines[a + 7] = Convert.ToString(page);
-							lines[a + 8] = Convert.ToString(pfge);
+							lines[a + 7] = Convert.ToString(pStartGrade);
+							lines[a + 8] = Convert.ToString(pEndGrade);
 							lines[a + 9] = Convert.ToString(pts);
 							lines[a + 10] = Convert.ToString(psp);
 							lines[a + 11] = Convert.ToString(pfx);
